@@ -343,6 +343,7 @@ namespace EvsaRo
             updateUI();
             if(previewLastState)
             {
+                preview.updateActive(devices[activeDev].vcd);
                 devices[activeDev].vcd.Start();
             }
         }
@@ -470,6 +471,7 @@ namespace EvsaRo
                 {
                     whiteSlider.Enabled = true;
                     whiteText.Enabled = true;
+                    whiteSlider.Value = cur.whitebal.curr;
                 }
             }
             else
