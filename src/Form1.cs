@@ -469,6 +469,7 @@ namespace EvsaRo
                 }
                 else
                 {
+                    whiteCheck.Checked = false;
                     whiteSlider.Enabled = true;
                     whiteText.Enabled = true;
                     whiteSlider.Value = cur.whitebal.curr;
@@ -547,6 +548,7 @@ namespace EvsaRo
                 }
                 else
                 {
+                    exposureCheck.Checked = false;
                     exposureSlider.Enabled = true;
                     expText.Enabled = true;
                     exposureSlider.Value = cur.exposure.curr;
@@ -601,6 +603,7 @@ namespace EvsaRo
                 }
                 else
                 {
+                    focusCheck.Checked = false;
                     focusSlider.Enabled = true;
                     focusText.Enabled = true;
                     focusSlider.Value = cur.focus.curr;

@@ -9,7 +9,8 @@ namespace AForge.Video.DirectShow
 {
     internal class Filter
     {
-        const int S_OK = 0, E_NOINTERFACE = unchecked((int)0x80004002), E_PROP_ID_UNSUPPORTED = unchecked((int)0x80070490);
+        const int S_OK = 0, E_NOINTERFACE = unchecked((int)0x80004002), E_PROP_ID_UNSUPPORTED = unchecked((int)0x80070490),
+            E_INVALIDARG = unchecked((int)0x80070057);
         // An interface pointer: vtable, handle of its Filter, kind (0 IUnknown, 1 IAMVideoProcAmp, 2 IAMCameraControl).
         const int ENTRY = 3;
         static readonly Guid[] iids = { new Guid("00000000-0000-0000-C000-000000000046"), typeof(IAMVideoProcAmp).GUID, typeof(IAMCameraControl).GUID };
@@ -113,7 +114,8 @@ namespace AForge.Video.DirectShow
             return S_OK;
         }
 
-        // In Auto the camera chooses its own value, so only a manual value is kept.
+        // In Auto the camera chooses its own value, so only a manual value is kept. A manual value
+        // outside the range, or Auto where the camera cannot do it, is refused and changes nothing.
         private static int set(IntPtr self, int property, int value, int flags)
         {
             Camera c = of(self).camera;
@@ -121,6 +123,9 @@ namespace AForge.Video.DirectShow
             int[] s;
             if (!c.state.TryGetValue(name, out s))
                 return E_PROP_ID_UNSUPPORTED;
+            int[] r = c.ranges[name];
+            if (flags == 1 ? r[4] != 1 : value < r[0] || value > r[1])
+                return E_INVALIDARG;
             lock (s)
             {
                 if (flags != 1)

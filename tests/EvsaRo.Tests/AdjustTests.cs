@@ -102,6 +102,15 @@ namespace EvsaRo.Tests
             Assert.Equal(100, zoom.Value);
             Assert.Equal(0, Ui.vpa("usb-1", VideoProcAmpProperty.Gain, out flags));
             Assert.Equal(0, gain.Value);
+
+            // Leaving Auto sends the slider's unset value, which the camera refuses.
+            CheckBox auto = Ui.get<CheckBox>(form, "whiteCheck");
+            auto.Checked = false;
+            Ui.call(form, "whiteCheck_MouseUp", auto, CLICK);
+            Ui.call(form, "ctrlDefaultsBtn_Click", form, null);
+            Ui.vpa("usb-1", VideoProcAmpProperty.WhiteBalance, out flags);
+            Assert.Equal(VideoProcAmpFlags.Auto, flags);
+            Assert.True(auto.Checked);
             form.Close();
         }
 

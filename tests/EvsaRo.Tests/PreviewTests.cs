@@ -43,9 +43,9 @@ namespace EvsaRo.Tests
         }
 
         [Fact]
-        public void switchingCameraMovesAnOpenPreview()
+        public void switchingCameraMovesAnOpenPreviewAndItsSettings()
         {
-            Ui.cameras("usb-1|" + Ui.N950 + "|640x480|" + Ui.ALL, "usb-2|" + Ui.N950 + "|320x240|" + Ui.ALL);
+            Ui.cameras("usb-1|" + Ui.N950 + "|640x480|" + Ui.ALL, "usb-2|" + Ui.N950 + "|320x240|" + Ui.ALL.Replace("10,4600,auto", "10,5200"));
             Form1 form = Ui.open();
             Form2 preview = Ui.get<Form2>(form, "preview");
             Ui.call(form, "btnPreview_Click", form, null);
@@ -55,6 +55,13 @@ namespace EvsaRo.Tests
             Ui.pumpUntil(() => preview.previewBox.Image != null && preview.previewBox.Image.Size.Width == 320, 5);
             Assert.Equal(new Size(320, 240), preview.previewBox.Image.Size);
             Ui.call(form, "btnPreview_Click", form, null);
+
+            // The second camera's white balance has no Auto.
+            Assert.False(Ui.get<CheckBox>(form, "whiteCheck").Checked);
+            Assert.Equal("5200", Ui.get<TextBox>(form, "whiteText").Text);
+            Ui.get<TrackBar>(form, "whiteSlider").Value = 6000;
+            VideoProcAmpFlags flags;
+            Assert.Equal(6000, Ui.vpa("usb-2", VideoProcAmpProperty.WhiteBalance, out flags));
             form.Close();
         }
 
