@@ -12,8 +12,8 @@ namespace EvsaRo
         private object tempSourceObject;
 
         /// <summary>
-        /// Only call this after a successful Open call, because it releases whatever object is
-        /// currently stored.
+        /// Only call this after a successful Open call, or in Open once the filter is created,
+        /// because it releases whatever object is currently stored.
         /// </summary>
         public void CloseInterface()
         {
@@ -39,7 +39,12 @@ namespace EvsaRo
             if (tempSourceObject is IAMVideoProcAmp)
                 return true;
             else
+            {
+                // Callers close only after true, so a filter without the interface is released here.
+                if (tempSourceObject != null)
+                    CloseInterface();
                 return false;
+            }
         }
 
         /// <summary>
@@ -60,7 +65,12 @@ namespace EvsaRo
             if (tempSourceObject is IAMCameraControl)
                 return true;
             else
+            {
+                // Callers close only after true, so a filter without the interface is released here.
+                if (tempSourceObject != null)
+                    CloseInterface();
                 return false;
+            }
         }
 
         /// <summary>
@@ -145,11 +155,15 @@ namespace EvsaRo
             if (d.contrast.canDo)
             {
                 controlVPA.Get(VideoProcAmpProperty.Contrast, out p.contrast.curr, out flags);
+                if (d.contrast.canDoAuto)
+                    p.contrast.isAuto = flags == VideoProcAmpFlags.Auto;
                 flags = VideoProcAmpFlags.None;
             }
             if (d.hue.canDo)
             {
                 controlVPA.Get(VideoProcAmpProperty.Hue, out p.hue.curr, out flags);
+                if (d.hue.canDoAuto)
+                    p.hue.isAuto = flags == VideoProcAmpFlags.Auto;
                 flags = VideoProcAmpFlags.None;
             }
             if (d.saturation.canDo)

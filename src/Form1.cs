@@ -78,6 +78,9 @@ namespace EvsaRo
             // The form Location is bound to Settings.openLoc with OnPropertyChanged, so saving
             // here stores the last window position.
             Properties.Settings.Default.Save();
+            // No device event reaches the closed form.
+            arrivalWatcher.Stop();
+            removalWatcher.Stop();
         }
         /// <summary>
         /// Keeps the zoom slider in step with the camera's own zoom. Runs every 3000 ms (SLEEPSEC *
@@ -167,6 +170,8 @@ namespace EvsaRo
             DateTime thistime = DateTime.Now;
             int secs = thistime.Hour * 3600 + thistime.Minute * 60 + thistime.Second;
             int delta = secs - lasttime;
+            if (delta < 0) // midnight has passed since the previous call
+                delta += 24 * 3600;
             lasttime = secs;
             return delta;
         }
@@ -219,11 +224,11 @@ namespace EvsaRo
                         d.vcd.VideoResolution = preview.findResolution(d.vcd.VideoCapabilities, sz.Width, sz.Height);
                         d.vcd.NewFrame += new NewFrameEventHandler(preview.VideoCaptureDevice_NewFrame);
                         d.defaults = ctrl.GetDefaultSettings(moniker, improvedName);
-                        devices.Add(improvedName, d);//  add it to the list
                         if(cboCamera.InvokeRequired) // and indicate it in the Combobox
                         {
                             cboCamera.Invoke(new MethodInvoker(delegate ()
                             {
+                                devices.Add(improvedName, d);//  add it to the list on the UI thread, which reads it
                                 cboCamera.Items.Add(improvedName);
                             }));
                         }
@@ -286,6 +291,7 @@ namespace EvsaRo
                         {
                             if(preview.Visible)
                             {// just to prevent display of an error
+                                devices[activeDev].vcd.Stop();
                                 preview.Hide();
                             }
                             cboCamera.SelectedIndex = -1; 

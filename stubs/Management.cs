@@ -31,6 +31,8 @@ namespace System.Management
 
         public event EventArrivedEventHandler EventArrived;
 
+        private volatile bool stopped;
+
         /// <summary>
         /// Polls the camera file about once a second on a background thread. A new moniker raises
         /// EventArrived when the query asks for EventType = 2, a vanished one when it asks for 3.
@@ -46,6 +48,8 @@ namespace System.Management
                 while (true)
                 {
                     Thread.Sleep(1000);
+                    if (stopped)
+                        return;
                     HashSet<string> now = monikers(path);
                     bool arrived = now.Except(known).Any(), removed = known.Except(now).Any();
                     known = now;
@@ -55,6 +59,14 @@ namespace System.Management
             });
             t.IsBackground = true;
             t.Start();
+        }
+
+        /// <summary>
+        /// No event is raised after this; the polling thread ends within a second.
+        /// </summary>
+        public void Stop()
+        {
+            stopped = true;
         }
 
         private static HashSet<string> monikers(string path)
