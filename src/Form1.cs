@@ -902,7 +902,7 @@ namespace EvsaRo
                 whiteText.Text = "";
                 if (true == ready())
                 {
-                    ctrl.SetVPASetting(devices[activeDev].uniqueID, VideoProcAmpProperty.WhiteBalance, (int)0, VideoProcAmpFlags.Auto);
+                    ctrl.SetVPASetting(devices[activeDev].uniqueID, VideoProcAmpProperty.WhiteBalance, 0, VideoProcAmpFlags.Auto);
                 }
             }
             else
@@ -982,7 +982,7 @@ namespace EvsaRo
                     sixtyHzCheck.Checked = false;
                 if (true == ready())
                 {
-                    ctrl.SetVPASetting(devices[activeDev].uniqueID, VideoProcAmpProperty.PowerlineFreq, (int)1, VideoProcAmpFlags.Manual);
+                    ctrl.SetVPASetting(devices[activeDev].uniqueID, VideoProcAmpProperty.PowerlineFreq, 1, VideoProcAmpFlags.Manual);
                 }
             }
             else
@@ -1002,14 +1002,14 @@ namespace EvsaRo
                     fiftyHzCheck.Checked = false;
                 if (true == ready())
                 {
-                    ctrl.SetVPASetting(devices[activeDev].uniqueID, VideoProcAmpProperty.PowerlineFreq, (int)2, VideoProcAmpFlags.Manual);
+                    ctrl.SetVPASetting(devices[activeDev].uniqueID, VideoProcAmpProperty.PowerlineFreq, 2, VideoProcAmpFlags.Manual);
                 }
             }
             else
             {
                 if (true == ready())
                 {
-                    ctrl.SetVPASetting(devices[activeDev].uniqueID, VideoProcAmpProperty.PowerlineFreq, (int)0, VideoProcAmpFlags.Manual);
+                    ctrl.SetVPASetting(devices[activeDev].uniqueID, VideoProcAmpProperty.PowerlineFreq, 0, VideoProcAmpFlags.Manual);
                 }
             }
         }
